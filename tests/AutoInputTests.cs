@@ -105,7 +105,7 @@ public class AutoInputTests : FormTest
     }
 
     [Fact]
-    public void Nw7_ChecksPrefix()
+    public void Nw7_ChecksPrefixAndOverflow()
     {
         var panel = Host(new RAutoInputNW7());
         Type(panel, "txtHeadStr", "12-34");
@@ -115,6 +115,13 @@ public class AutoInputTests : FormTest
 
         Type(panel, "txtHeadStr", "12X");
         Throws("先頭に付ける文字が不正です", panel.VerifyInputData);
+
+        // The increment times the additions is past int's range.
+        Type(panel, "txtHeadStr", "");
+        Type(panel, "txtStartNum", "997360");
+        Type(panel, "txtIncNum", "999993");
+        Type(panel, "txtAddNum", "4296");
+        Throws("終了番号の桁数がオーバーしているため指定されたデータを作成できません。", panel.VerifyInputData);
     }
 
     public static TheoryData<IAutoInputBarcode> Panels() => new TheoryData<IAutoInputBarcode>

@@ -203,7 +203,7 @@ namespace DalraNor.SakuraBar.AutoInput
       int dStart = (int) this.txtStartNum.DataValue;
       int dIncNum = (int) this.txtIncNum.DataValue;
       int dAddNum = (int) this.txtAddNum.DataValue;
-      long dEndNum = dStart + (dIncNum * (dAddNum - 1));
+      long dEndNum = dStart + ((long) dIncNum * (dAddNum - 1));
 
       if ((long) this.txtEndNum.DataValue != dEndNum)
       {
