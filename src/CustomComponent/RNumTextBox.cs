@@ -73,7 +73,7 @@ public class RNumTextBox : RTextBox
     public string DataValueString
     {
         get => dataValue.ToString();
-        set => DataValue = double.TryParse(value, out var number) ? number : DefaultValue;
+        set => DataValue = ToValue(value);
     }
 
     /// <summary>
@@ -94,9 +94,8 @@ public class RNumTextBox : RTextBox
     /// </summary>
     protected override void OnTextChanged(EventArgs e)
     {
-        // Empty or non-numeric text gives DefaultValue.
         if (!isShowing)
-            dataValue = Verify(double.TryParse(Text, out var number) ? number : DefaultValue);
+            dataValue = Verify(ToValue(Text));
         base.OnTextChanged(e);
     }
 
@@ -115,6 +114,11 @@ public class RNumTextBox : RTextBox
     /// </summary>
     private double Verify(double value) =>
         IsValueVerify ? Math.Min(Math.Max(value, MinValue), MaxValue) : value;
+
+    /// <summary>
+    /// 文字列を値にする（空欄・数値以外は DefaultValue）
+    /// </summary>
+    private double ToValue(string text) => double.TryParse(text, out var number) ? number : DefaultValue;
 
     private void ShowValue()
     {
