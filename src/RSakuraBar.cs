@@ -135,8 +135,13 @@ public static class RSakuraBar
         if (ais[0] != "01")
             return ErrFirstAi;
         var other = ais.Skip(1).FirstOrDefault(ai => !medicalAis.Contains(ai));
-        message = other == null ? "" : $"({other})";
-        return other == null ? 0 : ErrMedicalAi;
+        if (other != null)
+        {
+            message = $"({other})";
+            return ErrMedicalAi;
+        }
+        message = "";
+        return 0;
     }
 
     private static bool IsDigit(char c) => c >= '0' && c <= '9';
