@@ -1,12 +1,6 @@
 using System;
-
-
 using System.ComponentModel;
-
-
 using System.Drawing;
-
-
 using System.Windows.Forms;
 namespace DalraNor.SakuraBar.AutoInput
 {
@@ -156,7 +150,6 @@ namespace DalraNor.SakuraBar.AutoInput
     private const string version = "1.00";
     private int barcodeOption = 1;
     public RAutoInputNW7()
-      : base()
     {
       //この呼び出しはデザイナーで必要です。
       InitializeComponent();
@@ -183,7 +176,7 @@ namespace DalraNor.SakuraBar.AutoInput
       }
       else
       {
-        this.txtEndNum.DataValue = this.txtStartNum.DataValue + this.txtIncNum.DataValue * (((this.txtAddNum.DataValue) - 1));
+        this.txtEndNum.DataValue = this.txtStartNum.DataValue + this.txtIncNum.DataValue * (this.txtAddNum.DataValue - 1);
       }
 
     }
@@ -337,7 +330,7 @@ namespace DalraNor.SakuraBar.AutoInput
       // 
       // txtEndNum
       // 
-      txtEndNum.BackColor = System.Drawing.Color.FromArgb(((int) ((byte) (255))), ((int) ((byte) (255))), ((int) ((byte) (192))));
+      txtEndNum.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
       txtEndNum.DataValue = 0;
       txtEndNum.DataValueString = "0";
       txtEndNum.ImeMode = ImeMode.Disable;
@@ -425,7 +418,7 @@ namespace DalraNor.SakuraBar.AutoInput
       // 
       // txtSumNum
       // 
-      txtSumNum.BackColor = System.Drawing.Color.FromArgb(((int) ((byte) (255))), ((int) ((byte) (255))), ((int) ((byte) (192))));
+      txtSumNum.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
       txtSumNum.DataValue = 1;
       txtSumNum.DataValueString = "1";
       txtSumNum.DefaultValue = 1;
