@@ -193,12 +193,12 @@ namespace DalraNor.SakuraBar.AutoInput
         }
       }
       //終了番号 = 開始番号 + 増加値 * (追加数 - 1)
-      int dStart = (int) this.txtStartNum.DataValue;
-      int dIncNum = (int) this.txtIncNum.DataValue;
-      int dAddNum = (int) this.txtAddNum.DataValue;
-      long dEndNum = dStart + ((long) dIncNum * (dAddNum - 1));
+      int startNum = (int) this.txtStartNum.DataValue;
+      int incNum = (int) this.txtIncNum.DataValue;
+      int addNum = (int) this.txtAddNum.DataValue;
+      long endNum = startNum + ((long) incNum * (addNum - 1));
 
-      if ((long) this.txtEndNum.DataValue != dEndNum)
+      if ((long) this.txtEndNum.DataValue != endNum)
       {
         this.txtAddNum.Focus();
         throw new Exception("終了番号の桁数がオーバーしているため指定されたデータを作成できません。");
