@@ -133,11 +133,11 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 	{
 		get
 		{
-			return ((Control)txtData).Text;
+			return txtData.Text;
 		}
 		set
 		{
-			((Control)txtData).Text = value;
+			txtData.Text = value;
 		}
 	}
 
@@ -252,7 +252,7 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 	{
 		InitializeComponent();
 		txtData.TextAlign = HorizontalAlignment.Left;
-		((Control)txtData).Text = "";
+		txtData.Text = "";
 		txtFormat.DataValue = 5.0;
 		txtStartNum.NumberFormat = "00000";
 		txtEndNum.NumberFormat = "00000";
@@ -284,9 +284,9 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 		TextBox textBox = (TextBox)sender;
 		// A full box advances focus: typing "12" into the two-character increment box tabs to the
 		// next control.
-		if (((Control)textBox).Text.Length == ((TextBoxBase)textBox).MaxLength)
+		if (textBox.Text.Length == textBox.MaxLength)
 		{
-			this.ProcessTabKey(true);
+			ProcessTabKey(true);
 		}
 	}
 
@@ -315,25 +315,25 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 	{
 		// UPC-A takes 11 data digits, and the check uses the padded display text: a 6-digit prefix
 		// plus Format 5 passes.
-		if (((Control)txtData).Text.Length + ((Control)txtStartNum).Text.Length != 11)
+		if (txtData.Text.Length + txtStartNum.Text.Length != 11)
 		{
-			((Control)txtStartNum).Focus();
+			txtStartNum.Focus();
 			throw new Exception("開始番号の桁数が不正です。");
 		}
 		// The end number is checked separately because it can gain a digit, as 99999 plus 1
 		// becomes 100000.
-		if (((Control)txtData).Text.Length + ((Control)txtEndNum).Text.Length != 11)
+		if (txtData.Text.Length + txtEndNum.Text.Length != 11)
 		{
-			((Control)txtEndNum).Focus();
+			txtEndNum.Focus();
 			throw new Exception("終了番号の桁数が不正です。");
 		}
-		string code = ((Control)txtData).Text + ((Control)txtStartNum).Text;
+		string code = txtData.Text + txtStartNum.Text;
 		// Only the starting code goes to the library check, and a nonzero result becomes the
 		// exception message.
 		int num = RSakuraBar.SBarVerifyData(EnumBarcodes.UPC_A, CheckDigit, code);
 		if (num != 0)
 		{
-			((Control)txtData).Focus();
+			txtData.Focus();
 			throw new Exception(RSakuraBar.GetErrorMessge(num));
 		}
 	}
