@@ -54,7 +54,7 @@ public class RAutoInputITF14 : UserControl, IAutoInputBarcode
 
 	private Label label13;
 
-	public string Version => "2.00";
+	public string Version => version;
 
 	/// <summary>
 	/// These option properties return fixed values and ignore any value that is set.

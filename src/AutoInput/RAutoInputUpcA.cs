@@ -59,7 +59,7 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 	/// <summary>
 	/// 版数管理
 	/// </summary>
-	public string Version => "2.00";
+	public string Version => version;
 
 	/// <summary>
 	/// バーコードオプション
