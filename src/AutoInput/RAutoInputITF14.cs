@@ -220,9 +220,9 @@ public class RAutoInputITF14 : UserControl, IAutoInputBarcode
 	/// </summary>
 	private void txtFormat_TextChanged(object sender, EventArgs e)
 	{
-		string text = new string('0', (int)txtFormat.DataValue);
-		txtStartNum.NumberFormat = text;
-		txtEndNum.NumberFormat = text;
+		string format = new string('0', (int)txtFormat.DataValue);
+		txtStartNum.NumberFormat = format;
+		txtEndNum.NumberFormat = format;
 	}
 
 	/// <summary>
@@ -268,12 +268,12 @@ public class RAutoInputITF14 : UserControl, IAutoInputBarcode
 			throw new Exception("終了番号の桁数が不正です。");
 		}
 		// Only the first code goes to the library check; the end code is checked for length alone.
-		string aSBarData = txtData1.Text + txtStartNum.Text;
-		int num = RSakuraBar.SBarVerifyData(REnum.EnumBarcodes.ITF14, 0, aSBarData);
-		if (num != 0)
+		string bcData = txtData1.Text + txtStartNum.Text;
+		int errorNo = RSakuraBar.SBarVerifyData(REnum.EnumBarcodes.ITF14, 0, bcData);
+		if (errorNo != 0)
 		{
 			txtData1.Focus();
-			throw new Exception(RSakuraBar.GetErrorMessge(num));
+			throw new Exception(RSakuraBar.GetErrorMessge(errorNo));
 		}
 	}
 

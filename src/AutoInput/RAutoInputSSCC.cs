@@ -194,18 +194,17 @@ namespace DalraNor.SakuraBar.AutoInput
             }
 
             //実際にデータチェックを行う
-            string tmpPrm = "(00)" + txtData.Text + txtStartNum.Text;
-            string tmpMsg;
+            string bcData = "(00)" + txtData.Text + txtStartNum.Text;
             // The verified string is "(00)" followed by the ten-digit code and the seven-digit
             // start number.
-            int ret = RSakuraBar.SBarVerifyData(REnum.EnumBarcodes.MEDICAL128, 1, tmpPrm, out tmpMsg);
+            int errorNo = RSakuraBar.SBarVerifyData(REnum.EnumBarcodes.MEDICAL128, 1, bcData, out string message);
             // -304 と -305 はアプリケーション識別子が違うだけなのでOK
-            if (ret != 0 && (ret != -304 && ret != -305))
+            if (errorNo != 0 && (errorNo != -304 && errorNo != -305))
             {
                 // Any other error code puts focus back on the code box, and the library's message
                 // is passed on in the exception.
                 txtData.Focus();
-                throw new Exception(RSakuraBar.GetErrorMessge(ret, tmpMsg));
+                throw new Exception(RSakuraBar.GetErrorMessge(errorNo, message));
             }
         }
 

@@ -267,9 +267,9 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 	{
 		// Builds a mask of Format zeros, which the designer limits to 1–6; for example, Format 3
 		// gives "000", which pads the start and end boxes to three digits.
-		string text = new string('0', (int)txtFormat.DataValue);
-		txtStartNum.NumberFormat = text;
-		txtEndNum.NumberFormat = text;
+		string format = new string('0', (int)txtFormat.DataValue);
+		txtStartNum.NumberFormat = format;
+		txtEndNum.NumberFormat = format;
 	}
 
 	/// <summary>
@@ -330,11 +330,11 @@ public class RAutoInputUpcA : UserControl, IAutoInputBarcode
 		string code = txtData.Text + txtStartNum.Text;
 		// Only the starting code goes to the library check, and a nonzero result becomes the
 		// exception message.
-		int num = RSakuraBar.SBarVerifyData(EnumBarcodes.UPC_A, CheckDigit, code);
-		if (num != 0)
+		int errorNo = RSakuraBar.SBarVerifyData(EnumBarcodes.UPC_A, CheckDigit, code);
+		if (errorNo != 0)
 		{
 			txtData.Focus();
-			throw new Exception(RSakuraBar.GetErrorMessge(num));
+			throw new Exception(RSakuraBar.GetErrorMessge(errorNo));
 		}
 	}
 
